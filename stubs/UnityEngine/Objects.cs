@@ -76,7 +76,7 @@ namespace UnityEngine {
 
 		public static void print(object message) => Debug.Log(message);
 
-		public void Invoke(string methodName, float time) => invokes.Add((methodName, Time.time + time, 0));
+		public void Invoke(string methodName, float time) => InvokeRepeating(methodName, time, 0);
 
 		public void InvokeRepeating(string methodName, float time, float repeatRate) => invokes.Add((methodName, Time.time + time, repeatRate));
 
