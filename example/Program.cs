@@ -38,9 +38,11 @@ board.AddComponent<Renderer>();
 board.AddComponent<RotateBehaviour>().RotationAmount = new Vector3(0, 10, 0);
 board.AddComponent<ScrollBehaviour>();
 board.AddComponent<Scroll_Mapping>();
-Camera.current = new GameObject("camera").AddComponent<Camera>();
-Camera.current.transform.position = new Vector3(0, 20, -80);
-new GameObject("player").AddComponent<LookAtCameraBehaviour>();
+var camera = new GameObject("camera") { tag = "MainCamera" };
+camera.transform.position = new Vector3(0, 20, -80);
+camera.AddComponent<Camera>();
+var player = new GameObject("player");
+player.AddComponent<LookAtCameraBehaviour>();
 new GameObject("referee").AddComponent<LookAtBehaviour>().Target = keeper.transform;
 
 for (int step = 1; !timeee.finish_game; step++) {
@@ -54,4 +56,5 @@ for (int step = 1; !timeee.finish_game; step++) {
 	if (step == 20) Console.WriteLine("Manual mode: " + Sphere.manual_bool);
 	if (step % 40 == 0) Console.WriteLine("Clock: " + timeee.calc_time);
 }
+Console.WriteLine("Player faces the camera at yaw " + player.transform.eulerAngles.y);
 Console.WriteLine("Full time: " + timeee.calc_time);

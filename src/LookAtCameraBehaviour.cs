@@ -12,8 +12,8 @@ public class LookAtCameraBehaviour : MonoBehaviour
     void Update()
     {
         // The target keeps this object's own height, so it turns only horizontally.
-        if (Camera.current != null)
-            transform.LookAt(new Vector3(Camera.current.transform.position.x, transform.position.y, Camera.current.transform.position.z));
+        if (Camera.main != null)
+            transform.LookAt(new Vector3(Camera.main.transform.position.x, transform.position.y, Camera.main.transform.position.z));
     }
 
 }

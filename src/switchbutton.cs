@@ -15,6 +15,7 @@ public class switchbutton : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		tapCount = Input.touchCount; 
+		bool on_button=false;
 	
 		// Now we will loop through every finger
 		for (int i=0; i<tapCount; i++) {
@@ -24,9 +25,10 @@ public class switchbutton : MonoBehaviour {
 			//Hit test with the gui texture (all you have to do, after the one above)
 			if (switch_ply.HitTest (touch.position))
 			{
+				on_button=true;
 				
-				// Fires only on the first frame a finger is over the button; the flag rearms when
-				// a touch falls outside it, so holding the button does not re-trigger the switch
+				// Fires only on the first frame a finger is over the button; the flag rearms once
+				// no finger is over it, so holding the button does not re-trigger the switch
 				// every frame.
 				if(switch_once_bool==true)
 				{
@@ -47,11 +49,10 @@ public class switchbutton : MonoBehaviour {
 					switch_once_bool=false;
 				}
 			}
-			else
-			{
-				switch_once_bool=true;
-				
-			}
+		}
+		if(!on_button)
+		{
+			switch_once_bool=true;
 		}
 	}
 }

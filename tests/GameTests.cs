@@ -85,8 +85,9 @@ public class GameTests {
 	[Fact]
 	public void LookAtCameraBehaviour_TurnsOnlyAboutYTowardsTheCamera() {
 		var look = Add<LookAtCameraBehaviour>();
-		Camera.current = Add<Camera>();
-		Camera.current.transform.position = new Vector3(-3, 50, 0);
+		var camera = Add<Camera>();
+		camera.gameObject.tag = "MainCamera";
+		camera.transform.position = new Vector3(-3, 50, 0);
 		Engine.Frame(0.1f);
 		Assert.Equal(0, look.transform.eulerAngles.x);
 		Near(-90, look.transform.eulerAngles.y);
