@@ -109,8 +109,6 @@ namespace UnityEngine {
 	public class Collider : Component { }
 
 	public class Camera : Behaviour {
-		// Set only while a camera renders; the stand-in renders nothing, so it is null in Update.
-		public static Camera current => null;
 		public static Camera main => Engine.scene.Where(o => o.activeSelf && o.tag == "MainCamera").Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null && c.enabled);
 	}
 
