@@ -5,7 +5,6 @@ public class timeee : MonoBehaviour {
 
 
 	float timer=0;
-	float real_timer;
 	public static float calc_time=0;
 
 
@@ -85,11 +84,10 @@ public class timeee : MonoBehaviour {
 		{
 			
 			timer += Time.deltaTime;
-			real_timer=timer;
 
 			if(timer<half_minutes)
 			{
-				calc_time=real_timer/division_val;
+				calc_time=timer/division_val;
 				// Rounds to two decimal places, for example 12.3456 becomes 12.35.
 				calc_time= Mathf.Round(calc_time*100)/100;
 			}
@@ -100,7 +98,7 @@ public class timeee : MonoBehaviour {
 				if(InGameState_Script.goal_score_bool==true )
 				{
 					
-					calc_time=real_timer/division_val;
+					calc_time=timer/division_val;
 					calc_time= Mathf.Round(calc_time*100)/100;
 					
 				}
@@ -129,11 +127,10 @@ public class timeee : MonoBehaviour {
 		{
 			
 			timer += Time.deltaTime;
-			real_timer=timer;
 
 			if(timer<second_half_minutes)
 			{
-				calc_time=real_timer/division_val;
+				calc_time=timer/division_val;
 				calc_time= Mathf.Round(calc_time*100)/100;
 				
 			}
@@ -146,7 +143,7 @@ public class timeee : MonoBehaviour {
 				if(InGameState_Script.goal_score_bool==true )
 				{
 					
-					calc_time=real_timer/division_val;
+					calc_time=timer/division_val;
 					calc_time= Mathf.Round(calc_time*100)/100;
 				}
 			}
