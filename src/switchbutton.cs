@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class switchbutton : MonoBehaviour {
-	private int tapCount;
+	private int touchCount;
 	public GUITexture switch_ply;
 	private Touch touch;
 
@@ -14,11 +14,11 @@ public class switchbutton : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		tapCount = Input.touchCount; 
+		touchCount = Input.touchCount; 
 		bool on_button=false;
 	
 		// Now we will loop through every finger
-		for (int i=0; i<tapCount; i++) {
+		for (int i=0; i<touchCount; i++) {
 			// We must cache the Touch to avoid fetching it every time.
 			touch = Input.GetTouch (i);
 			
