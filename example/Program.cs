@@ -1,4 +1,4 @@
-// The start: plays the Unity host's part through the stand-in's Engine, from the title screen to full time.
+// Plays the Unity host's part through the stand-in's Engine, from the title screen to full time.
 // Usage: dotnet run --project example [half_minute]
 using System;
 using UnityEngine;

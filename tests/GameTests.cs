@@ -5,7 +5,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Each job through the scripts as the stand-in's Engine runs them, from an empty scene at time 0.
+// Each test runs the scripts as the stand-in's Engine does, from an empty scene at time 0.
 public class GameTests {
 	public GameTests() {
 		Application.LoadLevel(0);
