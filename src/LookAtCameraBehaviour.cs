@@ -12,8 +12,9 @@ public class LookAtCameraBehaviour : MonoBehaviour
     void Update()
     {
         // The target keeps this object's own height, so it turns only horizontally.
-        if (Camera.main != null)
-            transform.LookAt(new Vector3(Camera.main.transform.position.x, transform.position.y, Camera.main.transform.position.z));
+        Camera camera = Camera.main;
+        if (camera != null)
+            transform.LookAt(new Vector3(camera.transform.position.x, transform.position.y, camera.transform.position.z));
     }
 
 }
